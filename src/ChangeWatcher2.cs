@@ -1,0 +1,26 @@
+using System;
+
+public partial class ChangeWatcher2<T, U> : SubscriptionBase<U>, IHandler
+{
+	/// <summary>
+	/// Recomputes only while bound; an unbound watcher ignores source changes.
+	/// </summary>
+	public void CheckChanges()
+	{
+		if (this.isBound)
+		{
+			this.UpdateValue(this.calculate(this.source1.Value));
+		}
+	}
+
+	/// <summary>
+	/// Keeps the action returned by Subscribe, which Disconnect later invokes.
+	/// </summary>
+	public override void Connect()
+	{
+		base.AddSubscriptions(new Action[]
+		{
+			this.source1.Subscribe(this)
+		});
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+
+public partial class ChangeWatcher4<T, U, V, W> : SubscriptionBase<W>, IHandler
+{
+	/// <summary>
+	/// Reads all three sources fresh each time, whichever one changed.
+	/// </summary>
+	public void CheckChanges()
+	{
+		if (!this.isBound)
+		{
+			return;
+		}
+		this.UpdateValue(this.calculate(this.source1.Value, this.source2.Value, this.source3.Value));
+	}
+
+	/// <summary>
+	/// Each Subscribe result is kept so Disconnect can undo all three subscriptions.
+	/// </summary>
+	public override void Connect()
+	{
+		base.AddSubscriptions(new Action[]
+		{
+			this.source1.Subscribe(this),
+			this.source2.Subscribe(this),
+			this.source3.Subscribe(this)
+		});
+	}
+}

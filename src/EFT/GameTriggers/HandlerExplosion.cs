@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.CompilerServices;
+using Comfort.Common;
+using EFT.HealthSystem;
+using UnityEngine;
+
+namespace EFT.GameTriggers;
+
+public class HandlerExplosion : BaseTriggerHandler
+{
+	[SerializeField]
+	private MineDirectional.MineSettings _mineSettings;
+
+	[SerializeField]
+	private EDamageType _damageType;
+
+	/// <summary>
+	/// Tracks whether this handler has already exploded.
+	/// </summary>
+	private bool _isExploded;
+
+	/// <summary>
+	/// Shared across all instances; Lazy defers creating the calculator until first use.
+	/// </summary>
+	private static Lazy<ISharedBallisticsCalculator> _ballisticsCalculator;
+
+	public void Start()
+	{
+	}
+
+	public void HandleTriggerEvent(TriggerEvent triggerEvent)
+	{
+	}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+using JetBrains.Annotations;
+
+namespace EFT.UI.Map
+{
+	[UsedImplicitly]
+	public partial class MapScreen : UIElement, SelectionTypes.ISelectionContext
+    {
+		public partial class MapScreenShowStep : ScreenBehaviour<MapScreen>
+		{
+			/// <summary>
+			/// Resets the map for a fresh opening: scale back to its initial value and alpha at
+			/// zero so a later fade can bring it in.
+			/// </summary>
+			public override void Show()
+			{
+				MapStatistics.Instance.MapTimer.CancelIfShould();
+				MapStatistics.Instance.MapLookCounter.CancelIfShould();
+				this.mapObject.SetActive(true);
+				for (int i = 0; i < this.elements.Count; i++)
+				{
+					this.elements[i].SetActive(true);
+				}
+				this.mapObject.transform.localScale = this.initialScale;
+				// Starts fully transparent; nothing here raises alpha again.
+				this.canvasGroup.alpha = 0f;
+				// Positioner is only touched when the instance exists.
+				if (MapPlayerPositioning.Exist)
+				{
+					MapPlayerPositioning.Instance.PlayerPositioner.enabled = true;
+				}
+			}
+		}
+    }
+}
