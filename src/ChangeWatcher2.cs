@@ -2,6 +2,16 @@ using System;
 
 public partial class ChangeWatcher2<T, U> : SubscriptionBase<U>, IHandler
 {
+	private readonly BindableBase<T> source1;
+
+	private readonly Func<T, U> calculate;
+
+	public ChangeWatcher2(BindableBase<T> source1, Func<T, U> calculate)
+	{
+		this.source1 = source1;
+		this.calculate = calculate;
+	}
+
 	/// <summary>
 	/// Recomputes only while bound; an unbound watcher ignores source changes.
 	/// </summary>

@@ -2,6 +2,19 @@ using System;
 
 public partial class ChangeWatcher3<T, U, V> : SubscriptionBase<V>, IHandler
 {
+	private readonly BindableBase<T> source1;
+
+	private readonly BindableBase<U> source2;
+
+	private readonly Func<T, U, V> calculate;
+
+	public ChangeWatcher3(BindableBase<T> source1, BindableBase<U> source2, Func<T, U, V> calculate)
+	{
+		this.source1 = source1;
+		this.source2 = source2;
+		this.calculate = calculate;
+	}
+
 	/// <summary>
 	/// Skipped when unbound, so no value is computed without a listener.
 	/// </summary>

@@ -2,6 +2,22 @@ using System;
 
 public partial class ChangeWatcher4<T, U, V, W> : SubscriptionBase<W>, IHandler
 {
+	private readonly BindableBase<T> source1;
+
+	private readonly BindableBase<U> source2;
+
+	private readonly BindableBase<V> source3;
+
+	private readonly Func<T, U, V, W> calculate;
+
+	public ChangeWatcher4(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, Func<T, U, V, W> calculate)
+	{
+		this.source1 = source1;
+		this.source2 = source2;
+		this.source3 = source3;
+		this.calculate = calculate;
+	}
+
 	/// <summary>
 	/// Reads all three sources fresh each time, whichever one changed.
 	/// </summary>

@@ -2,6 +2,25 @@ using System;
 
 public partial class ChangeWatcher5<T, U, V, W, X> : SubscriptionBase<X>, IHandler
 {
+	private readonly BindableBase<T> source1;
+
+	private readonly BindableBase<U> source2;
+
+	private readonly BindableBase<V> source3;
+
+	private readonly BindableBase<W> source4;
+
+	private readonly Func<T, U, V, W, X> calculate;
+
+	public ChangeWatcher5(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, BindableBase<W> source4, Func<T, U, V, W, X> calculate)
+	{
+		this.source1 = source1;
+		this.source2 = source2;
+		this.source3 = source3;
+		this.source4 = source4;
+		this.calculate = calculate;
+	}
+
 	/// <summary>
 	/// Any single source change recomputes from all four current values.
 	/// </summary>

@@ -2,6 +2,31 @@ using System;
 
 public partial class ChangeWatcher7<T, U, V, W, X, Y, Z> : SubscriptionBase<Z>, IHandler
 {
+	private readonly BindableBase<T> source1;
+
+	private readonly BindableBase<U> source2;
+
+	private readonly BindableBase<V> source3;
+
+	private readonly BindableBase<W> source4;
+
+	private readonly BindableBase<X> source5;
+
+	private readonly BindableBase<Y> source6;
+
+	private readonly Func<T, U, V, W, X, Y, Z> calculate;
+
+	public ChangeWatcher7(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, BindableBase<W> source4, BindableBase<X> source5, BindableBase<Y> source6, Func<T, U, V, W, X, Y, Z> calculate)
+	{
+		this.source1 = source1;
+		this.source2 = source2;
+		this.source3 = source3;
+		this.source4 = source4;
+		this.source5 = source5;
+		this.source6 = source6;
+		this.calculate = calculate;
+	}
+
 	/// <summary>
 	/// Recomputes from all six current source values whenever this watcher is notified while bound.
 	/// </summary>

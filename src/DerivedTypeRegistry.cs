@@ -22,6 +22,16 @@ public abstract partial class DerivedTypeRegistry
 		DerivedTypeRegistry.typeCache = new DerivedTypeRegistry.TypeRegistryCache(type);
 	}
 
+	public class TypeRegistryCache
+	{
+		public readonly Type Type;
+
+		public TypeRegistryCache(Type type)
+		{
+			this.Type = type;
+		}
+	}
+
 	public static void Init()
 	{
 	}

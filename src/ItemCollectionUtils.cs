@@ -10,6 +10,38 @@ using UnityEngine;
 public abstract partial class ItemCollectionUtils
 {
 	/// <summary>
+	/// The collection first, then every slot of every item in it, depth-first.
+	/// </summary>
+	public static IEnumerable<GClass3043> GetAllChildContainers(GClass3043 collection)
+	{
+		yield return collection;
+		foreach (Item item in collection.method_11(null))
+		{
+			foreach (Slot slot in item.AllSlots)
+			{
+				foreach (GClass3043 container in ItemCollectionUtils.GetAllChildContainers(slot))
+				{
+					yield return container;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// The items directly in the item's slots; onlyMerged keeps the slots merged with their children.
+	/// </summary>
+	public static void GetAllItemsNonAlloc(Item thisItem, [NotNull] List<Item> preAllocatedList, bool onlyMerged)
+	{
+		foreach (Slot slot in thisItem.AllSlots)
+		{
+			if (slot.ContainedItem != null && (!onlyMerged || slot.MergeSlotWithChildren))
+			{
+				preAllocatedList.Add(slot.ContainedItem);
+			}
+		}
+	}
+
+	/// <summary>
 	/// Appends without clearing; a null sequence adds nothing, and items from every collection end
 	/// up in one list.
 	/// </summary>

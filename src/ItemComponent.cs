@@ -3,6 +3,10 @@ using Newtonsoft.Json;
 
 public class ItemComponent : IItemComponent
 {
+	public ItemComponent(Item item)
+	{
+		this.Item = item;
+	}
 	
 	/// <summary>
 	/// Components are serialized unless a subclass overrides this to return false.

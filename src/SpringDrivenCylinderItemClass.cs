@@ -4,6 +4,10 @@ using UnityEngine;
 
 public class SpringDrivenCylinderItemClass : CylinderMagazineItemClass
 {
+	public SpringDrivenCylinderItemClass(int camoraCount) : base(camoraCount)
+	{
+	}
+
 	public override void SetNotEmptyCamoraAsActive()
     {
         // Each call rolls to zero, so any free chamber leaves the index at 0; with none free the

@@ -2,6 +2,26 @@ using System;
 
 public abstract partial class SubscriptionBase<T> : BindableBase<T>
 {
+	private IDisposable[] disposables = new IDisposable[0];
+
+	private Action[] unsubscribeActions = new Action[0];
+
+	public abstract void Connect();
+
+	/// <summary>
+	/// The first handler bound connects the watcher and computes its value before the handler gets it.
+	/// </summary>
+	public override void Bind(Action<T> handler)
+	{
+		if (!this.isBound)
+		{
+			this.isBound = true;
+			this.Connect();
+			((IHandler)this).CheckChanges();
+		}
+		base.Bind(handler);
+	}
+
 	/// <summary>
 	/// Disposables are released before the stored unsubscribe actions run.
 	/// </summary>

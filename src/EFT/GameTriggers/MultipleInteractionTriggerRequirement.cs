@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using UnityEngine;
-using UnityEngine.Events;
 
 namespace EFT.GameTriggers;
 
@@ -84,7 +83,7 @@ public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequi
 		TriggerEventServer obj = new TriggerEventServer
 		{
 			EventType = TriggerEventType.RequirementTriggered,
-			TriggerId = _triggerId
+			TriggerId = _triggerId.GetHashCode()
 		};
 		string key = ECallbackType.RequirementTriggered.ToString();
 		// Clearing after the send lets the same set of interactions trigger the requirement again.
@@ -105,7 +104,7 @@ public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequi
 			TriggerEventServer obj2 = new TriggerEventServer
 			{
 				EventType = TriggerEventType.RequirementReset,
-				TriggerId = _triggerId
+				TriggerId = _triggerId.GetHashCode()
 			};
 			key = ECallbackType.RequirementReset.ToString();
 			instance.SendEvent(obj2, key, true);

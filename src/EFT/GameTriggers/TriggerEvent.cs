@@ -15,19 +15,32 @@ public class TriggerEvent : TriggerEventBase
 
 	public int TriggerId
 	{
+		get
+		{
+			return this._triggerId;
+		}
 		set
 		{
+			this._triggerId = value;
 		}
 	}
 
 	public string OriginProfileId
 	{
+		get
+		{
+			return this._originProfileId;
+		}
 		set
 		{
+			this._originProfileId = value;
 		}
 	}
 
 	public override void Reset()
 	{
+		this._triggerId = 0;
+		this._originProfileId = null;
+		base.Reset();
 	}
 }

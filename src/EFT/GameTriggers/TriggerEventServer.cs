@@ -13,20 +13,31 @@ public class TriggerEventServer : EFT.GlobalEvents.SyncEventFromServer
 
 	public int TriggerId
 	{
+		get
+		{
+			return this._triggerId;
+		}
 		set
 		{
+			this._triggerId = value;
 		}
 	}
 
 	public override void Serialize(ref IStreamWriter writerStream)
 	{
+		base.Serialize(ref writerStream);
+		writerStream.Write(this._triggerId);
 	}
 
 	public override void Deserialize(ref IDataReader readerStream)
 	{
+		base.Deserialize(ref readerStream);
+		this._triggerId = readerStream.ReadInt32();
 	}
 
 	public override void Reset()
 	{
+		this._triggerId = 0;
+		base.Reset();
 	}
 }

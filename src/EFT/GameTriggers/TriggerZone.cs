@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Comfort.Common;
-using EFT.MovingPlatforms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;

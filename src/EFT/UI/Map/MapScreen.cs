@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using JetBrains.Annotations;
 
@@ -8,6 +9,22 @@ namespace EFT.UI.Map
     {
 		public partial class MapScreenShowStep : ScreenBehaviour<MapScreen>
 		{
+			private readonly GameObject mapObject;
+
+			private readonly List<GameObject> elements;
+
+			private readonly Vector3 initialScale;
+
+			private readonly CanvasGroup canvasGroup;
+
+			public MapScreenShowStep(GameObject mapObject, List<GameObject> elements, Vector3 initialScale, CanvasGroup canvasGroup)
+			{
+				this.mapObject = mapObject;
+				this.elements = elements;
+				this.initialScale = initialScale;
+				this.canvasGroup = canvasGroup;
+			}
+
 			/// <summary>
 			/// Resets the map for a fresh opening: scale back to its initial value and alpha at
 			/// zero so a later fade can bring it in.

@@ -1,0 +1,9 @@
+namespace EFT;
+
+public struct DamageInfoStruct
+{
+	/// <summary>
+	/// Who caused the damage.
+	/// </summary>
+	public Player Player;
+}

@@ -1,0 +1,8 @@
+namespace EFT;
+
+public enum ESkillId
+{
+	Endurance,
+	Strength,
+	Perception
+}

@@ -1,0 +1,6 @@
+namespace EFT.GameTriggers;
+
+public interface ITriggerRequirement
+{
+	void Start();
+}

@@ -1,0 +1,8 @@
+namespace EFT.GameTriggers;
+
+public enum TriggerEventType
+{
+	InteractionWith,
+	RequirementTriggered,
+	RequirementReset
+}

@@ -1,0 +1,7 @@
+using EFT.GameTriggers;
+
+namespace EFT.GlobalEvents;
+
+public abstract class SyncEventFromClient : TriggerEventBase
+{
+}

@@ -1,0 +1,8 @@
+namespace EFT.HealthSystem;
+
+public enum EDamageType
+{
+	Bullet,
+	Explosion,
+	Blunt
+}

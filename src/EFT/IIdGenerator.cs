@@ -1,0 +1,8 @@
+namespace EFT;
+
+public interface IIdGenerator
+{
+	MongoID NextId { get; }
+
+	void RollBack();
+}

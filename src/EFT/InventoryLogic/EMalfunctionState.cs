@@ -1,0 +1,7 @@
+namespace EFT.InventoryLogic;
+
+public enum EMalfunctionState
+{
+	None,
+	Misfire
+}

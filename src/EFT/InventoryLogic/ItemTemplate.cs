@@ -1,0 +1,5 @@
+namespace EFT.InventoryLogic;
+
+public class ItemTemplate
+{
+}

@@ -1,0 +1,6 @@
+namespace EFT.UI;
+
+public abstract class ScreenBehaviour<T>
+{
+	public abstract void Show();
+}

@@ -1,0 +1,8 @@
+namespace EFT.UI;
+
+public static class SelectionTypes
+{
+	public interface ISelectionContext
+	{
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace EFT.UI;
+
+public class UIElement : MonoBehaviour
+{
+}

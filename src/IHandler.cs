@@ -1,0 +1,4 @@
+public interface IHandler
+{
+	void CheckChanges();
+}

@@ -1,0 +1,6 @@
+public class ItemAttributeClass
+{
+	public virtual void CopyFrom(ItemAttributeClass source)
+	{
+	}
+}

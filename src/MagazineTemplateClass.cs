@@ -1,0 +1,5 @@
+using EFT.InventoryLogic;
+
+public class MagazineTemplateClass : ItemTemplate
+{
+}
