@@ -21,9 +21,9 @@ public class SpringDrivenCylinderItemClass : CylinderMagazineItemClass
         int incrementLength = !AllowFeed ? 2 : 1;
 
         MalfunctionState = EMalfunctionState.None;
-        // Wraps on the chamber count, e.g. 6 chambers at index 4: feed gives (4+1+1)%6=0, no feed
-        // gives (4+2+1)%6=1.
-        int result = (CurrentCamoraIndex + incrementLength + 1) % Camoras.Count;
+        // Wraps on the chamber count, e.g. 6 chambers at index 4: feed gives (4+1)%6=5, no feed
+        // gives (4+2)%6=0.
+        int result = (CurrentCamoraIndex + incrementLength) % Camoras.Count;
         CurrentCamoraIndex = rollToZeroCamora ? 0 : result;
 
         BsgLogger.Debug(false, $"DEVTEST: carousel index advanced to {CurrentCamoraIndex}, camora is {CurrentCamora.Id}, feedOffset is {FeedOffset}",
