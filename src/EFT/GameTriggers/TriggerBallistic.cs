@@ -23,10 +23,12 @@ public class TriggerBallistic : MonoBehaviour, ITriggerHandler
 
 	public void Start()
 	{
+		this._targetCollider.OnHitAction += this.OnDamageReceived;
 	}
 
 	public void OnDestroy()
 	{
+		this._targetCollider.OnHitAction -= this.OnDamageReceived;
 	}
 
 	/// <summary>
@@ -34,21 +36,37 @@ public class TriggerBallistic : MonoBehaviour, ITriggerHandler
 	/// </summary>
 	public void OnExplosion(Vector3 explosionPos, float maxDist)
 	{
+		if (Vector3.Distance(explosionPos, this._targetCollider.transform.position) <= maxDist)
+		{
+			this.Fire(null);
+		}
 	}
 
 	public void ResetOnce()
 	{
+		this._isTriggered = false;
 	}
 
-	public IEnumerable<string> InputTriggerIds { get; }
+	public IEnumerable<string> InputTriggerIds => System.Array.Empty<string>();
 
-	public IEnumerable<string> OutputTriggerIds { get; }
+	public IEnumerable<string> OutputTriggerIds => new[] { this._triggerId };
 
-	public GameObject GameObject { get; }
+	public GameObject GameObject => this.gameObject;
 
 	public bool IsClientAuthority { get; }
 
 	public void OnDamageReceived(DamageInfoStruct damageInfo)
 	{
+		this.Fire(damageInfo.Player);
+	}
+
+	private void Fire(Player player)
+	{
+		if (this._once && this._isTriggered)
+		{
+			return;
+		}
+		this._isTriggered = true;
+		Singleton<TriggersModule>.Instance.Fire(this._triggerId.GetHashCode(), player?.ProfileId);
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Comfort.Common;
 using UnityEngine;
 
 namespace EFT.GameTriggers;
@@ -19,17 +20,24 @@ public class TriggerLookAt : MonoBehaviour, ITriggerHandler
 
 	public void Start()
 	{
+		this.GetComponent<LookAtProxy>().OnLookAt += this.OnLookAt;
 	}
 
 	public void OnLookAt()
 	{
+		if (this._isTriggered)
+		{
+			return;
+		}
+		this._isTriggered = true;
+		Singleton<TriggersModule>.Instance.Fire(this._triggerId.GetHashCode(), null);
 	}
 
-	public IEnumerable<string> InputTriggerIds { get; }
+	public IEnumerable<string> InputTriggerIds => System.Array.Empty<string>();
 
-	public IEnumerable<string> OutputTriggerIds { get; }
+	public IEnumerable<string> OutputTriggerIds => new[] { this._triggerId };
 
-	public GameObject GameObject { get; }
+	public GameObject GameObject => this.gameObject;
 
 	public bool IsClientAuthority { get; }
 }

@@ -31,47 +31,71 @@ public class TriggerZone : MonoBehaviour, IPhysicsTrigger, ITriggerHandler
 	/// <summary>
 	/// Players currently inside the zone, used for the FirstEnter and LastExit modes.
 	/// </summary>
-	private HashSet<int> _playersInZone;
+	private HashSet<int> _playersInZone = new HashSet<int>();
 
 	/// <summary>
 	/// Set once the zone has fired, for the modes that fire only once.
 	/// </summary>
 	private bool _isTriggered;
 
-	public string Description { get; }
+	public string Description => this._mode + " zone: " + this._triggerId;
 
-	public IEnumerable<string> InputTriggerIds { get; }
+	public IEnumerable<string> InputTriggerIds => System.Array.Empty<string>();
 
-	public IEnumerable<string> OutputTriggerIds { get; }
+	public IEnumerable<string> OutputTriggerIds => new[] { this._triggerId };
 
 	public bool IsClientAuthority { get; }
 
-	public GameObject GameObject { get; }
+	public GameObject GameObject => this.gameObject;
 
 	bool IPhysicsTrigger.enabled
 	{
 		set
 		{
+			this.enabled = value;
 		}
 	}
 
 	public void OnTriggerEnter(Collider other)
 	{
+		Player player = other.GetComponent<Player>();
+		if (player != null)
+		{
+			this.OnPlayerEntered(player);
+		}
 	}
 
 	public void OnTriggerExit(Collider other)
 	{
+		Player player = other.GetComponent<Player>();
+		if (player != null)
+		{
+			this.OnPlayerExited(player);
+		}
 	}
 
 	public void OnPlayerEntered(Player player)
 	{
+		bool wasEmpty = this._playersInZone.Count == 0;
+		this._playersInZone.Add(player.Id);
+		if (this._mode == ETriggerZoneMode.Enter || (this._mode == ETriggerZoneMode.FirstEnter && wasEmpty) || (this._mode == ETriggerZoneMode.OnceEnter && !this._isTriggered))
+		{
+			this._isTriggered = true;
+			this.FireTrigger(player, this._triggerId);
+		}
 	}
 
 	public void OnPlayerExited(Player player)
 	{
+		this._playersInZone.Remove(player.Id);
+		if (this._mode == ETriggerZoneMode.Exit || (this._mode == ETriggerZoneMode.LastExit && this._playersInZone.Count == 0))
+		{
+			this.FireTrigger(player, this._triggerId);
+		}
 	}
 
 	public void FireTrigger(Player player, string trigger)
 	{
+		Singleton<TriggersModule>.Instance.Fire(trigger.GetHashCode(), player.ProfileId);
 	}
 }
