@@ -22,13 +22,20 @@ public class HandlerExplosion : BaseTriggerHandler
 	/// <summary>
 	/// Shared across all instances; Lazy defers creating the calculator until first use.
 	/// </summary>
-	private static Lazy<ISharedBallisticsCalculator> _ballisticsCalculator;
+	private static Lazy<ISharedBallisticsCalculator> _ballisticsCalculator = new Lazy<ISharedBallisticsCalculator>(() => Singleton<ISharedBallisticsCalculator>.Instance);
 
 	public void Start()
 	{
+		Singleton<TriggersModule>.Instance.Subscribe(this._triggerId, this.HandleTriggerEvent);
 	}
 
 	public void HandleTriggerEvent(TriggerEvent triggerEvent)
 	{
+		if (this._isExploded)
+		{
+			return;
+		}
+		this._isExploded = true;
+		HandlerExplosion._ballisticsCalculator.Value.Explode(this.transform.position, this._mineSettings, this._damageType);
 	}
 }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using Comfort.Common;
 using UnityEngine;
 
 namespace EFT.GameTriggers;
@@ -20,7 +22,7 @@ public class HandlerFilterOnce : MonoBehaviour, ITriggerHandler
 	/// <summary>
 	/// Hashes of the input triggers received so far.
 	/// </summary>
-	private readonly HashSet<int> _receivedTriggerHashes;
+	private readonly HashSet<int> _receivedTriggerHashes = new HashSet<int>();
 
 	/// <summary>
 	/// Set once the output trigger has been passed through.
@@ -31,17 +33,34 @@ public class HandlerFilterOnce : MonoBehaviour, ITriggerHandler
 
 	public void Start()
 	{
+		this._outputTriggerHash = this._outputTriggerId.GetHashCode();
+		foreach (string triggerId in this._inputTriggerIds.Append(this._resetTriggerId))
+		{
+			Singleton<TriggersModule>.Instance.Subscribe(triggerId, this.HandleTriggerEvent);
+		}
 	}
 
 	public void HandleTriggerEvent(TriggerEvent triggerEvent)
 	{
+		if (triggerEvent.TriggerId == this._resetTriggerId.GetHashCode())
+		{
+			this._receivedTriggerHashes.Clear();
+			this._isFired = false;
+			return;
+		}
+		this._receivedTriggerHashes.Add(triggerEvent.TriggerId);
+		if (!this._isFired && this._inputTriggerIds.All(triggerId => this._receivedTriggerHashes.Contains(triggerId.GetHashCode())))
+		{
+			this._isFired = true;
+			Singleton<TriggersModule>.Instance.Fire(this._outputTriggerHash, triggerEvent.OriginProfileId);
+		}
 	}
 
-	public IEnumerable<string> InputTriggerIds { get; }
+	public IEnumerable<string> InputTriggerIds => this._inputTriggerIds.Append(this._resetTriggerId);
 
-	public IEnumerable<string> OutputTriggerIds { get; }
+	public IEnumerable<string> OutputTriggerIds => new[] { this._outputTriggerId };
 
 	public bool IsClientAuthority { get; }
 
-	public GameObject GameObject { get; }
+	public GameObject GameObject => this.gameObject;
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+using Comfort.Common;
 using EFT.Interactive;
 using UnityEngine;
 
@@ -16,6 +18,10 @@ public class HandlerInteractable : BaseTriggerHandler
 
 	public void OnValidate()
 	{
+		if (this._interactable != null)
+		{
+			this._interactableId = this._interactable.Id;
+		}
 	}
 
 	public override void OnRename()
@@ -24,9 +30,15 @@ public class HandlerInteractable : BaseTriggerHandler
 
 	public void Start()
 	{
+		if (this._interactable == null)
+		{
+			this._interactable = FindObjectsOfType<WorldInteractiveObject>().FirstOrDefault(interactable => interactable.Id == this._interactableId);
+		}
+		Singleton<TriggersModule>.Instance.Subscribe(this._triggerId, this.HandleTriggerEvent);
 	}
 
 	public void HandleTriggerEvent(TriggerEvent triggerEvent)
 	{
+		this._interactable.Interact(this._interactionType);
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Comfort.Common;
 using UnityEngine;
 
 namespace EFT.GameTriggers;
@@ -32,29 +33,40 @@ public class HandlerPlaySound : MonoBehaviour, ITriggerHandler
 
 	public void Start()
 	{
+		Singleton<TriggersModule>.Instance.Subscribe(this._playTriggerId, this.OnPlayTrigger);
+		Singleton<TriggersModule>.Instance.Subscribe(this._stopTriggerId, this.OnStopTrigger);
 	}
 
 	public void Play()
 	{
+		this._betterSource = Singleton<BetterAudio>.Instance.GetSource(BetterAudio.AudioSourceGroupType.Environment);
+		this._betterSource.Position = (this._overrideSoundPosition != null ? this._overrideSoundPosition : this.transform).position;
+		this._betterSource.Play(this._audioClip, this._volume);
 	}
 
 	public void Stop()
 	{
+		if (this._betterSource != null)
+		{
+			this._betterSource.Stop();
+		}
 	}
 
-	public IEnumerable<string> InputTriggerIds { get; }
+	public IEnumerable<string> InputTriggerIds => new[] { this._playTriggerId, this._stopTriggerId };
 
-	public IEnumerable<string> OutputTriggerIds { get; }
+	public IEnumerable<string> OutputTriggerIds => System.Array.Empty<string>();
 
-	public GameObject GameObject { get; }
+	public GameObject GameObject => this.gameObject;
 
 	public bool IsClientAuthority { get; }
 
 	public void OnPlayTrigger(TriggerEvent triggerEvent)
 	{
+		this.Play();
 	}
 
 	public void OnStopTrigger(TriggerEvent triggerEvent)
 	{
+		this.Stop();
 	}
 }

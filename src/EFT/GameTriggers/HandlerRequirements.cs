@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using Comfort.Common;
 using Sirenix.OdinInspector;
 using UnityEngine;
 
@@ -19,7 +20,7 @@ public class HandlerRequirements : SerializedMonoBehaviour, ITriggerHandler
 	[SerializeField]
 	private ITriggerRequirement[] _triggerRequirement;
 
-	public TriggersModule ActiveTriggersModule { get; }
+	public TriggersModule ActiveTriggersModule => Singleton<TriggersModule>.Instance;
 
 	public void OnValidate()
 	{
@@ -27,17 +28,23 @@ public class HandlerRequirements : SerializedMonoBehaviour, ITriggerHandler
 
 	public void Start()
 	{
+		foreach (ITriggerRequirement triggerRequirement in this._triggerRequirement)
+		{
+			triggerRequirement.Start();
+		}
+		this.ActiveTriggersModule.Subscribe(this._inputTriggerId, this.HandleTriggerEvent);
 	}
 
 	public void HandleTriggerEvent(TriggerEvent triggerEvent)
 	{
+		this.ActiveTriggersModule.Fire(this._outputTriggerId.GetHashCode(), triggerEvent.OriginProfileId);
 	}
 
-	public IEnumerable<string> InputTriggerIds { get; }
+	public IEnumerable<string> InputTriggerIds => new[] { this._inputTriggerId };
 
-	public IEnumerable<string> OutputTriggerIds { get; }
+	public IEnumerable<string> OutputTriggerIds => new[] { this._outputTriggerId };
 
-	public GameObject GameObject { get; }
+	public GameObject GameObject => this.gameObject;
 
 	public bool IsClientAuthority { get; }
 }

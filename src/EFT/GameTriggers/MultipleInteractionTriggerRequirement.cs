@@ -9,8 +9,8 @@ using UnityEngine;
 namespace EFT.GameTriggers;
 
 /// <summary>
-/// A struct, so copies carry their own lists; progress made through a copy is not shared with the
-/// original.
+/// A struct, so a copy shares only the lists made before it was taken; Start makes them before it
+/// subscribes.
 /// </summary>
 [Serializable]
 public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequirement
@@ -41,13 +41,17 @@ public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequi
 
 	public void Start()
 	{
+		this._satisfiedInteractionIds = new List<int>();
+		this._unsub = new List<Action>();
+		this._requirementInteractionIdsHashes = this._requirementInteractionIds.Select(interactionId => interactionId.GetHashCode()).ToArray();
+		this._unsub.Add(Singleton<GlobalEventHandlerClass>.Instance.Subscribe(ECallbackType.InteractionWith.ToString(), this.ProcessTriggerAsync));
 	}
 
 	/// <summary>
 	/// Progress is tracked per interaction: each InteractionWith event adds its SubId hash, and the
 	/// server event fires only once every configured hash has been seen.
 	/// </summary>
-	public async void ProcessTriggerAsync(TriggerEvent triggerEvent)
+	public async void ProcessTriggerAsync(TriggerEventBase triggerEvent)
 	{
 		TriggerEventClient eventClient = triggerEvent.cast<TriggerEventClient>();
 		if (eventClient.EventType != TriggerEventType.InteractionWith)
@@ -67,7 +71,7 @@ public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequi
 		// the loop.
 		foreach (int item in _satisfiedInteractionIds.ToList())
 		{
-			if (_requirementInteractionIdsHashes.Contains(item))
+			if (!_requirementInteractionIdsHashes.Contains(item))
 			{
 				_satisfiedInteractionIds.Remove(item);
 			}
@@ -113,5 +117,9 @@ public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequi
 
 	public void Dispose()
 	{
+		foreach (Action unsubscribe in this._unsub)
+		{
+			unsubscribe();
+		}
 	}
 }
