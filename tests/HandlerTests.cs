@@ -6,6 +6,7 @@ using EFT;
 using EFT.GameTriggers;
 using EFT.HealthSystem;
 using EFT.Interactive;
+using EFT.UI.Map;
 using UnityEngine;
 using Xunit;
 
@@ -134,4 +135,24 @@ public class HandlerTests
 		Assert.Equal((explosion.transform.position, settings, EDamageType.Explosion), Assert.Single(Game.Ballistics.Explosions));
 	}
 
+	[Fact]
+	public void MapShowsVisibleAtItsInitialScale()
+	{
+		GameObject map = new GameObject("map");
+		GameObject legend = new GameObject("legend");
+		map.SetActive(false);
+		legend.SetActive(false);
+		map.transform.localScale = new Vector3(2f, 2f, 2f);
+		CanvasGroup canvasGroup = map.AddComponent<CanvasGroup>();
+		canvasGroup.alpha = 0f;
+		MapScreen.MapScreenShowStep step = new MapScreen.MapScreenShowStep(map, new List<GameObject> { legend }, Vector3.one, canvasGroup);
+		step.Show();
+		MapPlayerPositioning positioning = Game.Add<MapPlayerPositioning>("PlayerPositioner", new GameObject("positioner").AddComponent<Behaviour>());
+		positioning.PlayerPositioner.enabled = false;
+		positioning.Awake();
+		step.Show();
+		Assert.Equal((2, 2), (MapStatistics.Instance.MapTimer.Cancels, MapStatistics.Instance.MapLookCounter.Cancels));
+		Assert.True(map.activeSelf && legend.activeSelf && positioning.PlayerPositioner.enabled);
+		Assert.Equal((Vector3.one, 1f), (map.transform.localScale, canvasGroup.alpha));
+	}
 }

@@ -26,8 +26,7 @@ namespace EFT.UI.Map
 			}
 
 			/// <summary>
-			/// Resets the map for a fresh opening: scale back to its initial value and alpha at
-			/// zero so a later fade can bring it in.
+			/// Resets the map for a fresh opening: scale back to its initial value, fully visible.
 			/// </summary>
 			public override void Show()
 			{
@@ -39,8 +38,7 @@ namespace EFT.UI.Map
 					this.elements[i].SetActive(true);
 				}
 				this.mapObject.transform.localScale = this.initialScale;
-				// Starts fully transparent; nothing here raises alpha again.
-				this.canvasGroup.alpha = 0f;
+				this.canvasGroup.alpha = 1f;
 				// Positioner is only touched when the instance exists.
 				if (MapPlayerPositioning.Exist)
 				{
