@@ -34,7 +34,7 @@ public class HandlerFilterOnce : MonoBehaviour, ITriggerHandler
 	public void Start()
 	{
 		this._outputTriggerHash = this._outputTriggerId.GetHashCode();
-		foreach (string triggerId in this._inputTriggerIds.Append(this._resetTriggerId))
+		foreach (string triggerId in this.InputTriggerIds)
 		{
 			Singleton<TriggersModule>.Instance.Subscribe(triggerId, this.HandleTriggerEvent);
 		}
