@@ -51,18 +51,11 @@ public abstract partial class ItemCollectionUtils
 		{
 			return;
 		}
-		using (IEnumerator<GClass3043> enumerator = topLevelCollections.GetEnumerator())
+		foreach (GClass3043 collection in topLevelCollections)
 		{
-			while (enumerator.MoveNext())
+			foreach (Item item in collection.method_11(null))
 			{
-				using (IEnumerator<Item> enumerator2 = enumerator.Current.method_11(null).GetEnumerator())
-				{
-					while (enumerator2.MoveNext())
-					{
-						Item item = enumerator2.Current;
-						preAllocatedList.Add(item);
-					}
-				}
+				preAllocatedList.Add(item);
 			}
 		}
 	}
@@ -80,13 +73,13 @@ public abstract partial class ItemCollectionUtils
 		}
 		// Scratch list from GClass1186, handed back by Release after the loop; hold no reference
 		// to it afterwards.
-		List<Item> preAllocatedList2 = GClass1186<List<Item>>.GetNew();
-		ItemCollectionUtils.GetAllItemsNonAlloc(thisItem, preAllocatedList2, onlyMerged);
-		foreach (Item thisItem2 in preAllocatedList2)
+		List<Item> childItems = GClass1186<List<Item>>.GetNew();
+		ItemCollectionUtils.GetAllItemsNonAlloc(thisItem, childItems, onlyMerged);
+		foreach (Item childItem in childItems)
 		{
-			ItemCollectionUtils.GetAllItemsNonAlloc<T>(thisItem2, preAllocatedList, onlyMerged, true);
+			ItemCollectionUtils.GetAllItemsNonAlloc<T>(childItem, preAllocatedList, onlyMerged, true);
 		}
-		preAllocatedList2.Release<Item>();
+		childItems.Release<Item>();
 	}
 
 	
@@ -113,17 +106,17 @@ public abstract partial class ItemCollectionUtils
 		{
 			preAllocatedList.Add(thisItem as T);
 		}
-		List<Item> preAllocatedList2 = GClass1186<List<Item>>.GetNew();
-		ItemCollectionUtils.GetAllAssembledItemsNonAlloc(thisItem, preAllocatedList2);
-		foreach (Item thisItem2 in preAllocatedList2)
+		List<Item> assembledItems = GClass1186<List<Item>>.GetNew();
+		ItemCollectionUtils.GetAllAssembledItemsNonAlloc(thisItem, assembledItems);
+		foreach (Item assembledItem in assembledItems)
 		{
-			T t = thisItem2 as T;
+			T t = assembledItem as T;
 			if (t != null)
 			{
 				preAllocatedList.Add(t);
 			}
 		}
-		preAllocatedList2.Release<Item>();
+		assembledItems.Release<Item>();
 	}
 
 	
@@ -148,9 +141,9 @@ public abstract partial class ItemCollectionUtils
 	/// </summary>
 	public static void GetItemComponentsInChildrenNonAlloc<T>(Item thisItem, [NotNull] List<T> preAllocatedList, bool onlyMerged = true) where T : ItemComponent
 	{
-		List<Item> preAllocatedList2 = GClass1186<List<Item>>.GetNew();
-		ItemCollectionUtils.GetAllAssembledItemsNonAlloc(thisItem, preAllocatedList2);
-		foreach (Item item in preAllocatedList2)
+		List<Item> assembledItems = GClass1186<List<Item>>.GetNew();
+		ItemCollectionUtils.GetAllAssembledItemsNonAlloc(thisItem, assembledItems);
+		foreach (Item item in assembledItems)
 		{
 			foreach (T t in item.GetAllItemComponents<T>(false))
 			{
@@ -160,7 +153,7 @@ public abstract partial class ItemCollectionUtils
 				}
 			}
 		}
-		preAllocatedList2.Release<Item>();
+		assembledItems.Release<Item>();
 		if (thisItem is T)
 		{
 			preAllocatedList.Add(thisItem as T);
