@@ -79,19 +79,16 @@ public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequi
 		_satisfiedInteractionIds.Add(requirementInteractionIdHash);
 		// Except leaves the required hashes not yet satisfied; any left over means the requirement
 		// is still incomplete.
-		if (!((IEnumerable<int>)_requirementInteractionIdsHashes).Except(_satisfiedInteractionIds).IsEmpty())
+		if (!_requirementInteractionIdsHashes.Except(_satisfiedInteractionIds).IsEmpty())
 		{
 			return;
 		}
-		GlobalEventHandlerClass instance = Singleton<GlobalEventHandlerClass>.Instance;
-		TriggerEventServer obj = new TriggerEventServer
+		// Clearing after the send lets the same set of interactions trigger the requirement again.
+		Singleton<GlobalEventHandlerClass>.Instance.SendEvent(new TriggerEventServer
 		{
 			EventType = TriggerEventType.RequirementTriggered,
 			TriggerId = _triggerId.GetHashCode()
-		};
-		string key = ECallbackType.RequirementTriggered.ToString();
-		// Clearing after the send lets the same set of interactions trigger the requirement again.
-		instance.SendEvent(obj, key, true);
+		}, ECallbackType.RequirementTriggered.ToString(), true);
 		_satisfiedInteractionIds.Clear();
 		if (_isAutoTurnOff)
 		{
@@ -102,16 +99,11 @@ public struct MultipleInteractionTriggerRequirement : IDisposable, ITriggerRequi
 				// so the caller neither waits for the reset nor sees its exceptions.
 				await Task.Delay(_secondsTurnOffDelay * 1000);
 			}
-			// The singleton is fetched again after the await instead of reusing the one read
-			// before the delay.
-			instance = Singleton<GlobalEventHandlerClass>.Instance;
-			TriggerEventServer obj2 = new TriggerEventServer
+			Singleton<GlobalEventHandlerClass>.Instance.SendEvent(new TriggerEventServer
 			{
 				EventType = TriggerEventType.RequirementReset,
 				TriggerId = _triggerId.GetHashCode()
-			};
-			key = ECallbackType.RequirementReset.ToString();
-			instance.SendEvent(obj2, key, true);
+			}, ECallbackType.RequirementReset.ToString(), true);
 		}
 	}
 
