@@ -1,28 +1,28 @@
 using System;
 
-public partial class ChangeWatcher10<T, U, V, W, X, Y, Z, T7, T8, T9> : SubscriptionBase<T9>, IHandler
+public partial class ChangeWatcher10<T1, T2, T3, T4, T5, T6, T7, T8, T9, TResult> : SubscriptionBase<TResult>, IHandler
 {
-	private readonly BindableBase<T> source1;
+	private readonly BindableBase<T1> source1;
 
-	private readonly BindableBase<U> source2;
+	private readonly BindableBase<T2> source2;
 
-	private readonly BindableBase<V> source3;
+	private readonly BindableBase<T3> source3;
 
-	private readonly BindableBase<W> source4;
+	private readonly BindableBase<T4> source4;
 
-	private readonly BindableBase<X> source5;
+	private readonly BindableBase<T5> source5;
 
-	private readonly BindableBase<Y> source6;
+	private readonly BindableBase<T6> source6;
 
-	private readonly BindableBase<Z> source7;
+	private readonly BindableBase<T7> source7;
 
-	private readonly BindableBase<T7> source8;
+	private readonly BindableBase<T8> source8;
 
-	private readonly BindableBase<T8> source9;
+	private readonly BindableBase<T9> source9;
 
-	private readonly Func<T, U, V, W, X, Y, Z, T7, T8, T9> calculate;
+	private readonly Func<T1, T2, T3, T4, T5, T6, T7, T8, T9, TResult> calculate;
 
-	public ChangeWatcher10(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, BindableBase<W> source4, BindableBase<X> source5, BindableBase<Y> source6, BindableBase<Z> source7, BindableBase<T7> source8, BindableBase<T8> source9, Func<T, U, V, W, X, Y, Z, T7, T8, T9> calculate)
+	public ChangeWatcher10(BindableBase<T1> source1, BindableBase<T2> source2, BindableBase<T3> source3, BindableBase<T4> source4, BindableBase<T5> source5, BindableBase<T6> source6, BindableBase<T7> source7, BindableBase<T8> source8, BindableBase<T9> source9, Func<T1, T2, T3, T4, T5, T6, T7, T8, T9, TResult> calculate)
 	{
 		this.source1 = source1;
 		this.source2 = source2;

@@ -1,12 +1,12 @@
 using System;
 
-public partial class ChangeWatcher2<T, U> : SubscriptionBase<U>, IHandler
+public partial class ChangeWatcher2<T1, TResult> : SubscriptionBase<TResult>, IHandler
 {
-	private readonly BindableBase<T> source1;
+	private readonly BindableBase<T1> source1;
 
-	private readonly Func<T, U> calculate;
+	private readonly Func<T1, TResult> calculate;
 
-	public ChangeWatcher2(BindableBase<T> source1, Func<T, U> calculate)
+	public ChangeWatcher2(BindableBase<T1> source1, Func<T1, TResult> calculate)
 	{
 		this.source1 = source1;
 		this.calculate = calculate;

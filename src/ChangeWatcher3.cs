@@ -1,14 +1,14 @@
 using System;
 
-public partial class ChangeWatcher3<T, U, V> : SubscriptionBase<V>, IHandler
+public partial class ChangeWatcher3<T1, T2, TResult> : SubscriptionBase<TResult>, IHandler
 {
-	private readonly BindableBase<T> source1;
+	private readonly BindableBase<T1> source1;
 
-	private readonly BindableBase<U> source2;
+	private readonly BindableBase<T2> source2;
 
-	private readonly Func<T, U, V> calculate;
+	private readonly Func<T1, T2, TResult> calculate;
 
-	public ChangeWatcher3(BindableBase<T> source1, BindableBase<U> source2, Func<T, U, V> calculate)
+	public ChangeWatcher3(BindableBase<T1> source1, BindableBase<T2> source2, Func<T1, T2, TResult> calculate)
 	{
 		this.source1 = source1;
 		this.source2 = source2;

@@ -1,16 +1,16 @@
 using System;
 
-public partial class ChangeWatcher4<T, U, V, W> : SubscriptionBase<W>, IHandler
+public partial class ChangeWatcher4<T1, T2, T3, TResult> : SubscriptionBase<TResult>, IHandler
 {
-	private readonly BindableBase<T> source1;
+	private readonly BindableBase<T1> source1;
 
-	private readonly BindableBase<U> source2;
+	private readonly BindableBase<T2> source2;
 
-	private readonly BindableBase<V> source3;
+	private readonly BindableBase<T3> source3;
 
-	private readonly Func<T, U, V, W> calculate;
+	private readonly Func<T1, T2, T3, TResult> calculate;
 
-	public ChangeWatcher4(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, Func<T, U, V, W> calculate)
+	public ChangeWatcher4(BindableBase<T1> source1, BindableBase<T2> source2, BindableBase<T3> source3, Func<T1, T2, T3, TResult> calculate)
 	{
 		this.source1 = source1;
 		this.source2 = source2;

@@ -1,18 +1,18 @@
 using System;
 
-public partial class ChangeWatcher5<T, U, V, W, X> : SubscriptionBase<X>, IHandler
+public partial class ChangeWatcher5<T1, T2, T3, T4, TResult> : SubscriptionBase<TResult>, IHandler
 {
-	private readonly BindableBase<T> source1;
+	private readonly BindableBase<T1> source1;
 
-	private readonly BindableBase<U> source2;
+	private readonly BindableBase<T2> source2;
 
-	private readonly BindableBase<V> source3;
+	private readonly BindableBase<T3> source3;
 
-	private readonly BindableBase<W> source4;
+	private readonly BindableBase<T4> source4;
 
-	private readonly Func<T, U, V, W, X> calculate;
+	private readonly Func<T1, T2, T3, T4, TResult> calculate;
 
-	public ChangeWatcher5(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, BindableBase<W> source4, Func<T, U, V, W, X> calculate)
+	public ChangeWatcher5(BindableBase<T1> source1, BindableBase<T2> source2, BindableBase<T3> source3, BindableBase<T4> source4, Func<T1, T2, T3, T4, TResult> calculate)
 	{
 		this.source1 = source1;
 		this.source2 = source2;

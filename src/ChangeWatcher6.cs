@@ -1,20 +1,20 @@
 using System;
 
-public partial class ChangeWatcher6<T, U, V, W, X, Y> : SubscriptionBase<Y>, IHandler
+public partial class ChangeWatcher6<T1, T2, T3, T4, T5, TResult> : SubscriptionBase<TResult>, IHandler
 {
-	private readonly BindableBase<T> source1;
+	private readonly BindableBase<T1> source1;
 
-	private readonly BindableBase<U> source2;
+	private readonly BindableBase<T2> source2;
 
-	private readonly BindableBase<V> source3;
+	private readonly BindableBase<T3> source3;
 
-	private readonly BindableBase<W> source4;
+	private readonly BindableBase<T4> source4;
 
-	private readonly BindableBase<X> source5;
+	private readonly BindableBase<T5> source5;
 
-	private readonly Func<T, U, V, W, X, Y> calculate;
+	private readonly Func<T1, T2, T3, T4, T5, TResult> calculate;
 
-	public ChangeWatcher6(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, BindableBase<W> source4, BindableBase<X> source5, Func<T, U, V, W, X, Y> calculate)
+	public ChangeWatcher6(BindableBase<T1> source1, BindableBase<T2> source2, BindableBase<T3> source3, BindableBase<T4> source4, BindableBase<T5> source5, Func<T1, T2, T3, T4, T5, TResult> calculate)
 	{
 		this.source1 = source1;
 		this.source2 = source2;

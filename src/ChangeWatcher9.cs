@@ -1,26 +1,26 @@
 using System;
 
-public partial class ChangeWatcher9<T, U, V, W, X, Y, Z, T7, T8> : SubscriptionBase<T8>, IHandler
+public partial class ChangeWatcher9<T1, T2, T3, T4, T5, T6, T7, T8, TResult> : SubscriptionBase<TResult>, IHandler
 {
-	private readonly BindableBase<T> source1;
+	private readonly BindableBase<T1> source1;
 
-	private readonly BindableBase<U> source2;
+	private readonly BindableBase<T2> source2;
 
-	private readonly BindableBase<V> source3;
+	private readonly BindableBase<T3> source3;
 
-	private readonly BindableBase<W> source4;
+	private readonly BindableBase<T4> source4;
 
-	private readonly BindableBase<X> source5;
+	private readonly BindableBase<T5> source5;
 
-	private readonly BindableBase<Y> source6;
+	private readonly BindableBase<T6> source6;
 
-	private readonly BindableBase<Z> source7;
+	private readonly BindableBase<T7> source7;
 
-	private readonly BindableBase<T7> source8;
+	private readonly BindableBase<T8> source8;
 
-	private readonly Func<T, U, V, W, X, Y, Z, T7, T8> calculate;
+	private readonly Func<T1, T2, T3, T4, T5, T6, T7, T8, TResult> calculate;
 
-	public ChangeWatcher9(BindableBase<T> source1, BindableBase<U> source2, BindableBase<V> source3, BindableBase<W> source4, BindableBase<X> source5, BindableBase<Y> source6, BindableBase<Z> source7, BindableBase<T7> source8, Func<T, U, V, W, X, Y, Z, T7, T8> calculate)
+	public ChangeWatcher9(BindableBase<T1> source1, BindableBase<T2> source2, BindableBase<T3> source3, BindableBase<T4> source4, BindableBase<T5> source5, BindableBase<T6> source6, BindableBase<T7> source7, BindableBase<T8> source8, Func<T1, T2, T3, T4, T5, T6, T7, T8, TResult> calculate)
 	{
 		this.source1 = source1;
 		this.source2 = source2;
